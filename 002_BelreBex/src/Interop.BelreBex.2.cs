@@ -217,6 +217,9 @@ namespace BelreBex
     [ComImport()]
     public class ImageViewerClass : IImageViewer, ImageViewer, _IImageViewerEvents_Event
     {
+        public virtual extern event _IImageViewerEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event _IImageViewerEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event _IImageViewerEvents_ImageLoadedEventHandler ImageLoaded;
         
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -1,0 +1,61 @@
+// Stand-in for the maker's OCR result library (valreza.ICaptureThis), which can't be had here:
+// the result types that the free-form recognition shows, and their binary serialization.
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace valreza.ICaptureThis
+{
+    [Serializable]
+    public class OCRResultsSDK
+    {
+        public OCRParty supplier = new OCRParty();
+        public OCRParty receiver = new OCRParty();
+        public OCRField Brutto;
+        public OCRField Netto;
+        public OCRField MWST;
+    }
+
+    [Serializable]
+    public class OCRParty
+    {
+        public OCRField Name;
+        public OCRField Street;
+        public OCRField PostCode;
+        public OCRField City;
+        public OCRBank Bank1 = new OCRBank();
+        public OCRField Phone;
+        public OCRField Fax;
+        public OCRField TaxNo;
+        public OCRField VATID;
+    }
+
+    [Serializable]
+    public class OCRBank
+    {
+        public OCRField BankCode;
+        public OCRField AccountNr;
+    }
+
+    [Serializable]
+    public class OCRField
+    {
+        public string Value;
+    }
+
+    public static class Serialize
+    {
+        public static byte[] readByteArrayFromFile(string fileName)
+        {
+            return File.ReadAllBytes(fileName);
+        }
+
+        public static object Bin_DeSerialize(byte[] data)
+        {
+            using (MemoryStream stream = new MemoryStream(data))
+            {
+                return new BinaryFormatter().Deserialize(stream);
+            }
+        }
+    }
+}
