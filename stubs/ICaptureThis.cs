@@ -1,8 +1,7 @@
 // Stand-in for the maker's OCR result library (valreza.ICaptureThis), which can't be had here:
-// the result types that the free-form recognition shows, and their binary serialization.
+// the result types that the free-form recognition shows, and the reading of the file that it sends.
 using System;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 
 namespace valreza.ICaptureThis
 {
@@ -48,14 +47,6 @@ namespace valreza.ICaptureThis
         public static byte[] readByteArrayFromFile(string fileName)
         {
             return File.ReadAllBytes(fileName);
-        }
-
-        public static object Bin_DeSerialize(byte[] data)
-        {
-            using (MemoryStream stream = new MemoryStream(data))
-            {
-                return new BinaryFormatter().Deserialize(stream);
-            }
         }
     }
 }

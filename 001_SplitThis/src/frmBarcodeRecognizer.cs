@@ -8,6 +8,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
 namespace SplitThis
@@ -205,7 +206,8 @@ namespace SplitThis
                     byte[] rec = Serialize.readByteArrayFromFile(txtFilePath.Text);
                     rec = s.RecognizeImage(rec, Path.GetExtension(txtFilePath.Text));
 
-                    fieldsCapture = (OCRResultsSDK)Serialize.Bin_DeSerialize(rec);
+                    using (MemoryStream stream = new MemoryStream(rec))
+                        fieldsCapture = (OCRResultsSDK)new BinaryFormatter { Binder = new OCRResultsBinder() }.Deserialize(stream);
                 }
                 else
                 {
@@ -399,7 +401,7 @@ namespace SplitThis
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 txtFilePath.Text = openFileDialog.FileName;
-                if (openFileDialog.FileName.EndsWith("pdf"))
+                if (openFileDialog.FileName.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                 {
                     brwDocument.Visible = true;
                     pbxImage.Visible = false;
@@ -409,7 +411,10 @@ namespace SplitThis
                 {
                     pbxImage.Visible = true;
                     brwDocument.Visible = false;
+                    Image previousImage = pbxImage.Image;
                     pbxImage.Image = Image.FromFile(openFileDialog.FileName);
+                    if (previousImage != null)
+                        previousImage.Dispose();
                 }
             }
         }
