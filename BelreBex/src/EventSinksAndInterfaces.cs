@@ -20,17 +20,12 @@ namespace BelreBex {
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tempGuid;
-            // These 16 bytes are the ID of the outgoing event interface. Guid(byte[]) requires
-            // exactly 16 bytes and reads the first three fields in little-endian order. The ID
-            // must match a connection point the source exposes.
-            byte[] tempGuidBytes = new byte[] { 91, 228, 247, 198, 149, 64, 149, 72, 185, 108, 211, 189, 168, 193, 166, 212 };
-            tempGuid = new System.Guid(tempGuidBytes);
+            // The ID of the outgoing event interface must match a connection point the source
+            // exposes.
+            System.Guid tempGuid = typeof(_ITIFFUtilsEvents).GUID;
             // The declaration is not PreserveSig, so a failing HRESULT surfaces as a COMException.
             // That includes a container with no connection point for this ID.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out m_ConnectionPoint);
             // Init always starts a new, empty sink list next to the newly found connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -62,23 +57,22 @@ namespace BelreBex {
         /// </summary>
         public int m_dwCookie;
         public void MouseDown(int X, int Y, int Button, int Shift) {
-            // The cast to object makes this a plain reference check against null, bypassing
-            // delegate equality operators. A sink whose delegate is null ignores the event.
-            if ((object)m_MouseDownDelegate != null) {
+            // A sink whose delegate is null ignores the event.
+            if (m_MouseDownDelegate != null) {
                 m_MouseDownDelegate(X, Y, Button, Shift);
                 return;
             }
         }
 
         public void MouseUp(int X, int Y, int Button, int Shift) {
-            if ((object)m_MouseUpDelegate != null) {
+            if (m_MouseUpDelegate != null) {
                 m_MouseUpDelegate(X, Y, Button, Shift);
                 return;
             }
         }
 
         public void ImageLoaded() {
-            if ((object)m_ImageLoadedDelegate != null) {
+            if (m_ImageLoadedDelegate != null) {
                 m_ImageLoadedDelegate();
                 return;
             }
@@ -97,14 +91,8 @@ namespace BelreBex {
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tempGuid;
-            // ID of the viewer's outgoing event interface, built the same way as in the TIFF
-            // provider.
-            byte[] tempGuidBytes = new byte[] { 113, 179, 85, 80, 119, 59, 251, 75, 188, 164, 103, 106, 12, 115, 137, 45 };
-            tempGuid = new System.Guid(tempGuidBytes);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            System.Guid tempGuid = typeof(_IImageViewerEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out m_ConnectionPoint);
             // Init always starts a new, empty sink list next to the newly found connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -122,11 +110,9 @@ namespace BelreBex {
                 // Each handler gets its own sink and its own cookie. The sink holds only this one
                 // delegate, so its other event methods do nothing when the source calls them.
                 _IImageViewerEvents_SinkHelper tempSinkHelper = new _IImageViewerEvents_SinkHelper();
-                int tempCookie = 0;
                 // Advise hands back the cookie that remove later passes to Unadvise. If Advise
                 // throws, the sink is never put in the list.
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_MouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -182,9 +168,7 @@ namespace BelreBex {
                     Init();
                 }
                 _IImageViewerEvents_SinkHelper tempSinkHelper = new _IImageViewerEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_MouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -228,9 +212,7 @@ namespace BelreBex {
                     Init();
                 }
                 _IImageViewerEvents_SinkHelper tempSinkHelper = new _IImageViewerEvents_SinkHelper();
-                int tempCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
-                tempSinkHelper.m_dwCookie = tempCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_ImageLoadedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -297,14 +279,8 @@ namespace BelreBex {
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tempGuid;
-            // ID of the scanner's outgoing event interface, built the same way as in the TIFF
-            // provider.
-            byte[] tempGuidBytes = new byte[] { 109, 173, 152, 96, 35, 26, 181, 73, 170, 204, 40, 174, 25, 41, 220, 170 };
-            tempGuid = new System.Guid(tempGuidBytes);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            System.Guid tempGuid = typeof(_ITwainEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
