@@ -56,17 +56,17 @@ namespace BelreBex {
         /// Stays zero until Advise returns the cookie that identifies this sink.
         /// </summary>
         public int m_dwCookie;
-        public void MouseDown(int X, int Y, int Button, int Shift) {
+        public void MouseDown(int x, int y, int imgx, int imgy) {
             // A sink whose delegate is null ignores the event.
             if (m_MouseDownDelegate != null) {
-                m_MouseDownDelegate(X, Y, Button, Shift);
+                m_MouseDownDelegate(x, y, imgx, imgy);
                 return;
             }
         }
 
-        public void MouseUp(int X, int Y, int Button, int Shift) {
+        public void MouseUp(int x, int y, int imgx, int imgy) {
             if (m_MouseUpDelegate != null) {
-                m_MouseUpDelegate(X, Y, Button, Shift);
+                m_MouseUpDelegate(x, y, imgx, imgy);
                 return;
             }
         }
